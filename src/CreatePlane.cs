@@ -36,15 +36,14 @@ public class CreatePlane : ScriptableWizard
         {
             plane.name = "Plane";
         }
-        // The grid size is part of the asset path, so each name and size pair maps to one mesh
-        // asset that later runs reuse instead of rebuilding.
-        string meshName = "Assets/Editor/" + plane.name + horizontalCount + "x" + verticalCount;
+        // The grid size and plane are part of the asset path, so each name, size and plane maps to
+        // one mesh asset that later runs reuse instead of rebuilding.
+        string meshName = "Assets/Editor/" + plane.name + horizontalCount + "x" + verticalCount + (XYPlane ? "XY" : "XZ");
         string assetName = meshName + ".asset";
 
         MeshFilter mf = (MeshFilter)plane.AddComponent(typeof(MeshFilter));
         plane.AddComponent(typeof(MeshRenderer));
-        // A mesh already saved under this path is reused as it stands, so the XYPlane setting of
-        // this run has no effect on it.
+        // A mesh already saved under this path is reused as it stands.
         Mesh newMesh =  (Mesh)AssetDatabase.LoadAssetAtPath(assetName,typeof(Mesh));
 
         if( newMesh == null) 
@@ -67,8 +66,8 @@ public class CreatePlane : ScriptableWizard
             for (int t = 0; t < vertexCounts; t++)
             {
                 trinagles[t] = t;
-                // Every normal is the same constant vector, whichever plane orientation is chosen.
-                normals[t] = Vector3.one;
+                // The winding below makes the XY plane face -Z and the XZ plane face +Y.
+                normals[t] = XYPlane ? Vector3.back : Vector3.up;
             }
 
             for (int x = 0; x < horizontalCount; x++)
