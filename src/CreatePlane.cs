@@ -52,9 +52,12 @@ public class CreatePlane : ScriptableWizard
             newMesh.name = plane.name;
             int triangleCount = (horizontalCount * verticalCount) * 2;
             // Each cell is two unshared triangles of three vertices, so a 4x3 grid gives 12 cells,
-            // 24 triangles and 72 vertices; large counts can exceed the 65535-vertex limit of a
-            // 16-bit index buffer.
+            // 24 triangles and 72 vertices; past 65535 vertices the mesh needs 32-bit indices.
             int vertexCounts = triangleCount * 3;
+            if (vertexCounts > 65535)
+            {
+                newMesh.indexFormat = UnityEngine.Rendering.IndexFormat.UInt32;
+            }
 
             Vector3[] vertices = new Vector3[vertexCounts];
             Vector3[] normals = new Vector3[vertexCounts];

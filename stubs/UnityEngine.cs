@@ -127,9 +127,24 @@ namespace UnityEngine
     public class Mesh : Object
     {
         int[] indices = new int[0];
-        public Vector3[] vertices = new Vector3[0];
+        Vector3[] positions = new Vector3[0];
+        public Rendering.IndexFormat indexFormat;
         public Vector3[] normals;
         public Vector2[] uv;
+
+        public Vector3[] vertices
+        {
+            get { return positions; }
+            set
+            {
+                if (indexFormat == Rendering.IndexFormat.UInt16 && value.Length > 65535)
+                {
+                    Debug.LogError("Mesh " + name + ": " + value.Length + " vertices are too many for 16-bit indices");
+                    return;
+                }
+                positions = value;
+            }
+        }
 
         public int[] triangles
         {
@@ -147,5 +162,14 @@ namespace UnityEngine
                 indices = value;
             }
         }
+    }
+}
+
+namespace UnityEngine.Rendering
+{
+    public enum IndexFormat
+    {
+        UInt16,
+        UInt32
     }
 }
