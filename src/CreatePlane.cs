@@ -64,11 +64,11 @@ public class CreatePlane : ScriptableWizard
             Vector2[] uvs = new Vector2[vertexCounts];
             // The triangle list is just 0..n-1 in order, so winding comes entirely from the a, c,
             // d / d, b, a order written below.
-            int[] trinagles = new int[vertexCounts];
+            int[] triangles = new int[vertexCounts];
 
             for (int t = 0; t < vertexCounts; t++)
             {
-                trinagles[t] = t;
+                triangles[t] = t;
                 // The winding below makes the XY plane face -Z and the XZ plane face +Y.
                 normals[t] = XYPlane ? Vector3.back : Vector3.up;
             }
@@ -158,7 +158,7 @@ public class CreatePlane : ScriptableWizard
             newMesh.uv = uvs;
             // Triangles are assigned after vertices, because the indices are checked against the
             // vertex array already on the mesh.
-            newMesh.triangles = trinagles;
+            newMesh.triangles = triangles;
         
        
 
