@@ -26,8 +26,6 @@ public class CreatePlane : ScriptableWizard
         }
 
         GameObject plane = new GameObject();
-        Vector3 pos = plane.transform.position;
-        plane.transform.position = pos;
         if (!string.IsNullOrEmpty(optionalName))
         {
             plane.name = optionalName;

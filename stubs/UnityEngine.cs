@@ -70,7 +70,6 @@ namespace UnityEngine
 
     public class Transform : Component
     {
-        public Vector3 position;
         public Vector3 eulerAngles;
     }
 
