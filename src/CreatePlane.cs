@@ -36,8 +36,7 @@ public class CreatePlane : ScriptableWizard
         }
         // The grid size and plane are part of the asset path, so each name, size and plane maps to
         // one mesh asset that later runs reuse instead of rebuilding.
-        string meshName = "Assets/Editor/" + plane.name + horizontalCount + "x" + verticalCount + (XYPlane ? "XY" : "XZ");
-        string assetName = meshName + ".asset";
+        string assetName = "Assets/Editor/" + plane.name + horizontalCount + "x" + verticalCount + (XYPlane ? "XY" : "XZ") + ".asset";
 
         MeshFilter mf = (MeshFilter)plane.AddComponent(typeof(MeshFilter));
         plane.AddComponent(typeof(MeshRenderer));
