@@ -81,7 +81,7 @@ public class CreatePlane : ScriptableWizard
                     //the value of normalised x and y (between 0-1) depends on
                     //the plane up vector 
 
-                    if (XYPlane==true)
+                    if (XYPlane)
                     {
                         //when we dealing with UI it gets confusing as Y is default up axis. So need this options to have a 2D plane with x and y.
 
