@@ -51,7 +51,7 @@ public class CreatePlane : ScriptableWizard
             // Each cell is two unshared triangles of three vertices, so a 4x3 grid gives 12 cells,
             // 24 triangles and 72 vertices; past 65535 vertices the mesh needs 32-bit indices.
             int vertexCounts = triangleCount * 3;
-            if (vertexCounts > 65535)
+            if (vertexCounts > ushort.MaxValue)
             {
                 newMesh.indexFormat = UnityEngine.Rendering.IndexFormat.UInt32;
             }

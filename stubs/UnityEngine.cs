@@ -136,7 +136,7 @@ namespace UnityEngine
             get { return positions; }
             set
             {
-                if (indexFormat == Rendering.IndexFormat.UInt16 && value.Length > 65535)
+                if (indexFormat == Rendering.IndexFormat.UInt16 && value.Length > ushort.MaxValue)
                 {
                     Debug.LogError("Mesh " + name + ": " + value.Length + " vertices are too many for 16-bit indices");
                     return;
